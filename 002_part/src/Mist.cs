@@ -1,0 +1,23 @@
+using System;using System.Collections.Generic;using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class Mist : MonoBehaviour
+{
+    /// <summary>
+    /// Coroutine Start: the mist destroys its own object after ten seconds.
+    /// </summary>
+    public virtual global::System.Collections.IEnumerator Start()
+    {
+        yield return new WaitForSeconds(10);
+        Object.Destroy(gameObject);
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}
