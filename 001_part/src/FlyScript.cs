@@ -50,7 +50,7 @@ public class FlyScript : MonoBehaviour {
         spd = (degre % 10000 - mvt * 100 - arm * 10 - Dmg) / 1000;
         // Each level adds level/25 of the base value, so level 5 gives +20%.
         if (Dmg > 0)
-            dmg += dmg * Dmg / 25;
+            DMG += DMG * Dmg / 25;
         if (arm > 0)
             Armor += Armor * arm / 25;
         if (mvt > 0)

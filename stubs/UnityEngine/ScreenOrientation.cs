@@ -1,0 +1,5 @@
+// Stand-in for Unity's ScreenOrientation.
+namespace UnityEngine
+{
+    public enum ScreenOrientation { LandscapeLeft }
+}

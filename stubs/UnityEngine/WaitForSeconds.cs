@@ -1,0 +1,10 @@
+// Stand-in for Unity's WaitForSeconds: a coroutine waits this long in scaled time.
+namespace UnityEngine
+{
+    public class WaitForSeconds
+    {
+        internal readonly float seconds;
+
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+}
