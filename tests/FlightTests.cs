@@ -4,8 +4,6 @@ using static Play;
 
 public class FlightTests
 {
-    static Transform Plane => Find("Plane").transform;
-
     [Fact]
     public void PlaneFliesTurnsByTiltAndShowsItsState()
     {

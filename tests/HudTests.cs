@@ -107,6 +107,4 @@ public class HudTests
         Do("run 0.6");
         Assert.Equal("", Text("Puan"));
     }
-
-    static Transform Plane => Find("Plane").transform;
 }

@@ -28,5 +28,6 @@ static class Play
     public static GameObject Find(string name) => GameObject.Find(name);
     public static string Text(string name) => Find(name).guiText.text;
     public static T Get<T>(string name) where T : Component => (T)Find(name).GetComponent(typeof(T));
+    public static Transform Plane => Find("Plane").transform;
     public static Vector3 Scale(string name) => Find(name).transform.localScale;
 }
