@@ -62,7 +62,7 @@ public static class Program
                 drag = new Vector2(Number(3), Number(4));
                 break;
             case "send":
-                Act(words[1], words[2], words.Length < 4 ? null : words[3].Contains('.') ? float.Parse(words[3]) : int.Parse(words[3]));
+                Act(words[1], words[2], words.Length < 4 ? null : Number(3));
                 break;
             case "hit":
                 Act("Plane", "OnCollisionEnter", new Collision(Scenes.Prefab(rest, rest)));
