@@ -87,6 +87,14 @@ public class HudTests
 
         Do("touch 1152 144", "run 0.1");
         Assert.Equal(4, Engine.objects.Count(o => o.name == "Bullet(Clone)"));
+
+        // Another finger on the screen neither stops key f nor the finger on the button.
+        Do("touch", "run 0.2", "key f", "touch 900 300", "run 0.1", "key f", "touch", "run 0.2");
+        Assert.Equal(5, Engine.objects.Count(o => o.name == "Bullet(Clone)"));
+        Input.touches = new[] { new Touch { position = new Vector2(1152, 144), phase = TouchPhase.Stationary }, new Touch() };
+        Engine.Frame();
+        Engine.Frame();
+        Assert.Equal(6, Engine.objects.Count(o => o.name == "Bullet(Clone)"));
     }
 
     [Fact]

@@ -57,6 +57,8 @@ public class FlyScript : MonoBehaviour {
             Mvt += Mvt * mvt / 25;
         if (spd > 0)
             Speed += Speed * spd / 25;
+        // The health bar is full at the upgraded armour.
+        Zirh = Armor;
 
         Screen.orientation = ScreenOrientation.LandscapeLeft;
         Calibre = Input.acceleration.z;
@@ -169,8 +171,9 @@ public class FlyScript : MonoBehaviour {
             StartCoroutine(Oldu());
         }
 
-        // At the starting speed the pitch is 1.1.
-        audio.pitch = 0.1f + Speed / SpeedSound;
+        // At the starting speed the pitch is 1.1. Once Oldu retags the plane, its pitch stays 1.
+        if (gameObject.tag == "Player")
+            audio.pitch = 0.1f + Speed / SpeedSound;
     }
 	
 	void Strafe(){

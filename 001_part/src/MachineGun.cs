@@ -61,15 +61,17 @@ public class MachineGun : MonoBehaviour {
 			fire = false;	
 		}
 		//mobile controls
+		// A finger held on the button fires whichever touch it is; other fingers leave key f's choice.
 		    for(int i = 0; i < Input.touches.Length; i++)
 			{
 				if(Text.HitTest(Input.touches[i].position) && Input.touches[i].phase == TouchPhase.Stationary)
 				{
 					fire = true;
+					break;
 				}
 				else
 				{
-					fire = false;	
+					fire = Input.GetKey("f");	
 				}
 			}
 	}

@@ -60,6 +60,6 @@ public class MainCamera : MonoBehaviour
         if (C > 3) C = 1;
         Touch[] touches = Input.touches;
         foreach (Touch touch in touches)
-            if (Cam.HitTest(touch.position) && touch.phase == TouchPhase.Began) C += 1;
+            if (Cam && Cam.HitTest(touch.position) && touch.phase == TouchPhase.Began) C += 1;
     }
 }
