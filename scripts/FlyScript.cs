@@ -21,10 +21,10 @@ public class FlyScript : MonoBehaviour {
     private GUITexture Energy;
     private float Energi;
     private float degre;
-    private float spd;
-    private float mvt;
-    private float arm;
-    private float Dmg;
+    private float spdLevel;
+    private float mvtLevel;
+    private float armLevel;
+    private float dmgLevel;
     public static float Calibre;
     public bool strafeR;
     public bool strafeF;
@@ -39,24 +39,24 @@ public class FlyScript : MonoBehaviour {
         Time.timeScale=1;
 
         // The saved float packs four upgrade levels as digits. For example, 1.2345 becomes 2345,
-        // which gives Dmg 5, arm 4, mvt 3 and spd 2. Rounding removes float error before the
-        // digits are split.
+        // which gives dmgLevel 5, armLevel 4, mvtLevel 3 and spdLevel 2. Rounding removes float
+        // error before the digits are split.
         degre = PlayerPrefs.GetFloat(PlayerPrefs.GetInt("id").ToString());
         degre = degre * 10000 - 10000;
         degre = Mathf.Round(degre);
-        Dmg = degre % 10;
-        arm = (degre % 100 - Dmg) / 10;
-        mvt = (degre % 1000 - arm * 10 - Dmg) / 100;
-        spd = (degre % 10000 - mvt * 100 - arm * 10 - Dmg) / 1000;
+        dmgLevel = degre % 10;
+        armLevel = (degre % 100 - dmgLevel) / 10;
+        mvtLevel = (degre % 1000 - armLevel * 10 - dmgLevel) / 100;
+        spdLevel = (degre % 10000 - mvtLevel * 100 - armLevel * 10 - dmgLevel) / 1000;
         // Each level adds level/25 of the base value, so level 5 gives +20%.
-        if (Dmg > 0)
-            DMG += DMG * Dmg / 25;
-        if (arm > 0)
-            Armor += Armor * arm / 25;
-        if (mvt > 0)
-            Mvt += Mvt * mvt / 25;
-        if (spd > 0)
-            Speed += Speed * spd / 25;
+        if (dmgLevel > 0)
+            DMG += DMG * dmgLevel / 25;
+        if (armLevel > 0)
+            Armor += Armor * armLevel / 25;
+        if (mvtLevel > 0)
+            Mvt += Mvt * mvtLevel / 25;
+        if (spdLevel > 0)
+            Speed += Speed * spdLevel / 25;
         // The health bar is full at the upgraded armour.
         Zirh = Armor;
 

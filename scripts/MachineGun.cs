@@ -7,14 +7,14 @@ public class MachineGun : MonoBehaviour {
 	[System.NonSerialized]
 	public static bool fire;
 	private bool FireCheck;
-	private GUITexture Text;
+	private GUITexture FireButton;
 	
 	private float FireTime;
 	// Use this for initialization
 	void Start () {
 		fire = false;
 		FireCheck = true;
-		Text = GameObject.Find("machinegun").guiTexture;
+		FireButton = GameObject.Find("machinegun").guiTexture;
 	}
 	
 	// Update is called once per frame
@@ -64,7 +64,7 @@ public class MachineGun : MonoBehaviour {
 		// A finger held on the button fires whichever touch it is; other fingers leave key f's choice.
 		    for(int i = 0; i < Input.touches.Length; i++)
 			{
-				if(Text.HitTest(Input.touches[i].position) && Input.touches[i].phase == TouchPhase.Stationary)
+				if(FireButton.HitTest(Input.touches[i].position) && Input.touches[i].phase == TouchPhase.Stationary)
 				{
 					fire = true;
 					break;
