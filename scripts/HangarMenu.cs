@@ -94,23 +94,17 @@ public class HangarMenu : MonoBehaviour
         fiyat = a[4];
         id = a[5];
 
-        float stored = default(float);
-        float spdLevel = default(float);
-        float mvtLevel = default(float);
-        float armLevel = default(float);
-        float dmgLevel = default(float);
-
         // Saved value 1.ABCD holds the speed, move, armour and damage levels, e.g. 1.1111 becomes
         // 1111, all levels 1.
-        stored = PlayerPrefs.GetFloat(id.ToString());
+        float stored = PlayerPrefs.GetFloat(id.ToString());
         stored = stored * 10000 - 10000;
 
         // Rounding removes float error before the digits are split.
         stored = Mathf.Round(stored);
-        dmgLevel = (stored % 10);
-        armLevel = (stored % 100 - dmgLevel) / 10;
-        mvtLevel = (stored % 1000 - armLevel * 10 - dmgLevel) / 100;
-        spdLevel = (stored % 10000 - mvtLevel * 100 - armLevel * 10 - dmgLevel) / 1000;
+        float dmgLevel = stored % 10;
+        float armLevel = (stored % 100 - dmgLevel) / 10;
+        float mvtLevel = (stored % 1000 - armLevel * 10 - dmgLevel) / 100;
+        float spdLevel = (stored % 10000 - mvtLevel * 100 - armLevel * 10 - dmgLevel) / 1000;
         spd += 0 * (spdLevel - 1);
         mvt += 0 * (mvtLevel - 1);
         arm += 0 * (armLevel - 1);

@@ -1,4 +1,5 @@
-using System;using System.Collections.Generic;using UnityEngine;
+using System;
+using UnityEngine;
 
 [Serializable]
 public class LoadTuto : MonoBehaviour

@@ -1,4 +1,6 @@
-using System;using System.Collections.Generic;using UnityEngine;
+using System;
+using System.Collections;
+using UnityEngine;
 using Object = UnityEngine.Object;
 
 [Serializable]
@@ -7,7 +9,7 @@ public class Mist : MonoBehaviour
     /// <summary>
     /// Coroutine Start: the mist destroys its own object after ten seconds.
     /// </summary>
-    public virtual global::System.Collections.IEnumerator Start()
+    public virtual IEnumerator Start()
     {
         yield return new WaitForSeconds(10);
         Object.Destroy(gameObject);

@@ -1,4 +1,6 @@
-using System;using System.Collections.Generic;using UnityEngine;
+using System;
+using System.Collections;
+using UnityEngine;
 
 [Serializable]
 public class MusicGuı : MonoBehaviour
@@ -8,7 +10,7 @@ public class MusicGuı : MonoBehaviour
     /// </summary>
     private bool go;
 
-    public virtual global::System.Collections.IEnumerator Start()
+    public virtual IEnumerator Start()
     {
         yield return new WaitForSeconds(10);
         go = true;
@@ -25,11 +27,9 @@ public class MusicGuı : MonoBehaviour
         {
             // Closes a deltaTime share of the remaining gap each frame, easing toward x 1.5
             // without quite reaching it.
-            var x = Mathf.Lerp(transform.position.x, 1.5f, Time.deltaTime);
-            float t1;
-            Vector3 t0 = transform.position;
-            t0.x = t1 = x;
-            transform.position = t0;
+            Vector3 position = transform.position;
+            position.x = Mathf.Lerp(transform.position.x, 1.5f, Time.deltaTime);
+            transform.position = position;
         }
     }
 
